@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class MainMenu : MonoBehaviour
+{
+    public Toggle musicToggleUI;
+    public Toggle soundToggleUI;
+    public SimpleAudioManager audioManager;
+
+    public virtual void Start()
+    {
+        // Prepare runs first so both players exist before their enabled state is copied into the
+        // toggles.
+        if ((bool) audioManager)
+        {
+            audioManager.Prepare();
+            if ((bool) musicToggleUI) musicToggleUI.isOn = audioManager.musicPlayer.enabled;
+            if ((bool) soundToggleUI) soundToggleUI.isOn = audioManager.soundPlayer.enabled;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
