@@ -13,11 +13,11 @@ public class MainMenu : MonoBehaviour
     {
         // Prepare runs first so both players exist before their enabled state is copied into the
         // toggles.
-        if ((bool) audioManager)
+        if (audioManager)
         {
             audioManager.Prepare();
-            if ((bool) musicToggleUI) musicToggleUI.isOn = audioManager.musicPlayer.enabled;
-            if ((bool) soundToggleUI) soundToggleUI.isOn = audioManager.soundPlayer.enabled;
+            if (musicToggleUI) musicToggleUI.isOn = audioManager.musicPlayer.enabled;
+            if (soundToggleUI) soundToggleUI.isOn = audioManager.soundPlayer.enabled;
         }
     }
 
