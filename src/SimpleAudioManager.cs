@@ -31,7 +31,7 @@ public class SimpleAudioManager : MonoBehaviour
         {
             // Any stored value above zero counts as on; PlayMusic then does nothing while
             // disabled.
-            musicPlayer.enabled = PlayerPrefs.GetInt("MusicPlayer") > 0 ? true : false;
+            musicPlayer.enabled = PlayerPrefs.GetInt("MusicPlayer") > 0;
             PlayMusic(musicMain);
         }
         else
@@ -46,7 +46,7 @@ public class SimpleAudioManager : MonoBehaviour
         if (musicPlayer)
         {
             musicPlayer.enabled = _enabled;
-            PlayerPrefs.SetInt("MusicPlayer", !musicPlayer.enabled ? 0 : 1);
+            PlayerPrefs.SetInt("MusicPlayer", musicPlayer.enabled ? 1 : 0);
             if (musicPlayer.enabled) musicPlayer.Play();
         }
     }
